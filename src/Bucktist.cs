@@ -127,7 +127,7 @@ public class Bucktist : java.lang.Object
 
         }
 
-        return BUCKETS1.getKey(i - 1);
+        return BUCKETS1.getVal(i - 1);
 
 
     }
@@ -170,7 +170,7 @@ public class Bucktist : java.lang.Object
             return 1;
         }
 
-        return BUCKETS1.sizeforkey() + 1;
+        return BUCKETS1.sizefordata() + 1;
 
 
     }

@@ -36,13 +36,15 @@ public class BucktistTests
     public void GrownBucketReadsBack()
     {
         var veg = Veg();
+        veg.KeyAdd("k2");
         veg.Push("leek");
         Assert.Equal("veg", veg.getKey(0));
         Assert.Equal("veg", veg.getRandomkey(0));
         Assert.Equal("k1", veg.getKey(1));
+        Assert.Equal("k2", veg.getKey(2));
         Assert.Equal("leek", veg.getVal(2));
         Assert.IsType<long>(veg.getRandomkey(1));
-        Assert.Equal(2, veg.sizeforkey());
+        Assert.Equal(3, veg.sizeforkey());
         Assert.Equal(3, veg.sizefordata());
         Assert.Equal(2, veg.Randomkey());
     }
