@@ -111,7 +111,7 @@ public class Bucktist : java.lang.Object
 
         }
 
-        return BUCKETS2.getRandomkey(i - 1);
+        return BUCKETS2.getVal(4 * (i - 1));//each RandomAdd puts four nodes on BUCKETS2's chain: the random key, BUCKETS1, BUCKETS and datum
 
 
     }
@@ -191,7 +191,8 @@ public class Bucktist : java.lang.Object
 
         PointerChain node = new PointerChain(obj2);
 
-        Bucktist buckets = new Bucktist(obj1);
+        this.t = obj1;
+        Bucktist buckets = this;
         buckets.KeyAdd(obj3);
         buckets.Push(obj2);
 

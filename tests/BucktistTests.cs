@@ -26,10 +26,12 @@ public class BucktistTests
     [Fact]
     public void NewEntryPrintsRandomRowThenItsRows()
     {
-        var lines = Printed(() => new Bucktist("fruits", "apple", "a1"));
+        Bucktist fruits = null;
+        var lines = Printed(() => fruits = new Bucktist("fruits", "apple", "a1"));
         var r = lines[0].Substring(1, lines[0].Length - 3);
         long.Parse(r);
         Assert.Equal(new[] { $"[{r}->", $"{r}->", $"{r}]", "[fruits->", "fruits->", "fruits]", $"[{r}->", "a1->", "apple]" }, lines);
+        Assert.Equal($"[{r}->apple->a1]", fruits.DisplayO(fruits, 1));
     }
 
     [Fact]
@@ -44,6 +46,8 @@ public class BucktistTests
         Assert.Equal("k2", veg.getKey(2));
         Assert.Equal("leek", veg.getVal(2));
         Assert.IsType<long>(veg.getRandomkey(1));
+        Assert.IsType<long>(veg.getRandomkey(2));
+        Assert.NotEqual(veg.getRandomkey(1), veg.getRandomkey(2));
         Assert.Equal(3, veg.sizeforkey());
         Assert.Equal(3, veg.sizefordata());
         Assert.Equal(2, veg.Randomkey());
