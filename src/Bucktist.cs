@@ -184,14 +184,13 @@ public class Bucktist : java.lang.Object
 
 
 
-    public Bucktist(object obj1, object obj2, object obj3)
+    public Bucktist(object obj1, object obj2, object obj3) : this(obj1)
 
 
     {
 
         PointerChain node = new PointerChain(obj2);
 
-        this.t = obj1;
         Bucktist buckets = this;
         buckets.KeyAdd(obj3);
         buckets.Push(obj2);

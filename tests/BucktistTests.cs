@@ -31,7 +31,9 @@ public class BucktistTests
         var r = lines[0].Substring(1, lines[0].Length - 3);
         long.Parse(r);
         Assert.Equal(new[] { $"[{r}->", $"{r}->", $"{r}]", "[fruits->", "fruits->", "fruits]", $"[{r}->", "a1->", "apple]" }, lines);
-        Assert.Equal($"[{r}->apple->a1]", fruits.DisplayO(fruits, 1));
+        string row = null;
+        Printed(() => row = fruits.DisplayO(fruits, 1));
+        Assert.Equal($"[{r}->apple->a1]", row);
     }
 
     [Fact]
