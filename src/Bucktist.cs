@@ -191,16 +191,15 @@ public class Bucktist : java.lang.Object
 
         PointerChain node = new PointerChain(obj2);
 
-        Bucktist buckets = this;
-        buckets.KeyAdd(obj3);
-        buckets.Push(obj2);
+        KeyAdd(obj3);
+        Push(obj2);
 
         data.add(obj2);
 
-        buckets.RandomAdd();
-        buckets.Display(buckets);
+        RandomAdd();
+        Display(this);
 
-        node.Push(buckets);
+        node.Push(this);
 
     }
 
