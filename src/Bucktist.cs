@@ -184,17 +184,17 @@ public class Bucktist : java.lang.Object
 
 
 
-    public Bucktist(object obj1, object obj2, object obj3) : this(obj1)
+    public Bucktist(object name, object value, object key) : this(name)
 
 
     {
 
-        PointerChain node = new PointerChain(obj2);
+        PointerChain node = new PointerChain(value);
 
-        KeyAdd(obj3);
-        Push(obj2);
+        KeyAdd(key);
+        Push(value);
 
-        data.add(obj2);
+        data.add(value);
 
         RandomAdd();
         Display(this);
